@@ -5,6 +5,7 @@ public class TriggerFinal : MonoBehaviour {
 
     public GameObject music;
     public AudioClip Clip2;
+    bool fading;
 
     void Update()
     {
@@ -26,7 +27,7 @@ public class TriggerFinal : MonoBehaviour {
 
         // Only player A starts the fade, so the music changes once even if both players enter.
         if (c.tag == "pA") {
-            StartCoroutine("ChangeSound");
+            if (!fading) StartCoroutine("ChangeSound");
             c.GetComponent<Character>().speed = 8;
         }
 
@@ -36,6 +37,7 @@ public class TriggerFinal : MonoBehaviour {
     }
 
     IEnumerator ChangeSound(){
+        fading = true;
         // Fades by 0.01 per frame, so from volume 1 the fade takes about 100 frames.
         while(music.GetComponent<AudioSource>().audio.volume>0){
 
@@ -50,5 +52,6 @@ public class TriggerFinal : MonoBehaviour {
         music.GetComponent<AudioSource>().Play();
 
         music.GetComponent<AudioSource>().audio.volume = 1f;
+        fading = false;
     }
 }
