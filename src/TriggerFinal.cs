@@ -39,19 +39,19 @@ public class TriggerFinal : MonoBehaviour {
     IEnumerator ChangeSound(){
         fading = true;
         // Fades by 0.01 per frame, so from volume 1 the fade takes about 100 frames.
-        while(music.GetComponent<AudioSource>().audio.volume>0){
+        while(music.GetComponent<AudioSource>().volume>0){
 
-            music.GetComponent<AudioSource>().audio.volume -= 0.01f;
+            music.GetComponent<AudioSource>().volume -= 0.01f;
             yield return null;
         }
 
         // Clamps any small negative left over by the last subtraction before the clip swap.
-        music.GetComponent<AudioSource>().audio.volume = 0;
+        music.GetComponent<AudioSource>().volume = 0;
 
         music.GetComponent<AudioSource>().clip = Clip2;
         music.GetComponent<AudioSource>().Play();
 
-        music.GetComponent<AudioSource>().audio.volume = 1f;
+        music.GetComponent<AudioSource>().volume = 1f;
         fading = false;
     }
 }
