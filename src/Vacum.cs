@@ -20,9 +20,8 @@ public class Vacum : MonoBehaviour {
     {
         if (c.tag == "pA" || c.tag == "pB")
         {
-            Character ctmp = c.gameObject.GetComponent<Character>();
             // Only InVacum is cleared on exit; Attracted and AttractedBy keep their last values.
-            ctmp.InVacum = false;
+            c.gameObject.GetComponent<Character>().InVacum = false;
         }
     }
 }
